@@ -1,0 +1,7 @@
+namespace IxnoLin.LocalAgent.WebServer.Controllers.CustomRequest
+{
+    public abstract class CustomRequest
+    {
+        public abstract IViewModelResponse Run();
+    }
+}

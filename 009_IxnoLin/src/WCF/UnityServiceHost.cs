@@ -1,0 +1,27 @@
+using System;
+using System.ServiceModel;
+using Microsoft.Practices.ServiceLocation;
+
+namespace IxnoLin.WCF
+{
+    public class UnityServiceHost : ServiceHost
+    {
+        private readonly IServiceLocator _serviceLocator;
+
+        public UnityServiceHost(IServiceLocator serviceLocator, Type serviceType, params Uri[] baseAddresses)
+            : base(serviceType, baseAddresses)
+        {
+            _serviceLocator = serviceLocator;
+        }
+
+
+        protected override void OnOpen(TimeSpan timeout)
+        {
+            base.OnOpen(timeout);
+            if (Description.Behaviors.Find<UnityServiceBehavior>() == null)
+            {
+                Description.Behaviors.Add(new UnityServiceBehavior(_serviceLocator));
+            }
+        }
+    }
+}
