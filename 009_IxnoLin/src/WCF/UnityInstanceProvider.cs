@@ -2,7 +2,7 @@ using System;
 using System.ServiceModel.Dispatcher;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using System.Linq.Expressions;
 
 namespace IxnoLin.WCF

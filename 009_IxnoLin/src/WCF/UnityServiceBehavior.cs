@@ -3,7 +3,7 @@ using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using System.ServiceModel.Dispatcher;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using System.Linq;
 
 namespace IxnoLin.WCF

@@ -1,6 +1,6 @@
 using System;
 using System.ServiceModel;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace IxnoLin.WCF
 {

@@ -34,16 +34,16 @@ namespace ConfigUtility.PatchConfigUtility
 
             foreach (var path in configFilePaths)
             {
-                var configuration = ConfigurationManager.OpenMappedMachineConfiguration(new ConfigurationFileMap(path.Value));
+                // The file is read as XML: Mono's SectionInformation has no name, type or raw XML
+                // for a section whose handler is not a ConfigurationSection.
+                doc.Load(path.Value);
 
-                var actualConfigurationSection = configuration.GetSection(path.Key);
+                var declaration = (XmlElement)doc.SelectSingleNode("/configuration/configSections/section[@name='" + path.Key + "']");
 
-                doc.LoadXml(actualConfigurationSection.SectionInformation.GetRawXml());
-
-                if (actualConfigurationSection.SectionInformation.Type.Equals(@"System.Configuration.NameValueSectionHandler"))
+                if (declaration != null && declaration.GetAttribute("type").Equals(@"System.Configuration.NameValueSectionHandler"))
                 {
                     var handler = new NameValueSectionHandler();
-                    result.Add(actualConfigurationSection.SectionInformation.Name, (NameValueCollection)handler.Create(null, null, doc.DocumentElement));
+                    result.Add(path.Key, (NameValueCollection)handler.Create(null, null, doc.SelectSingleNode("/configuration/" + path.Key)));
                 }
             }
             return result;
@@ -60,7 +60,7 @@ namespace ConfigUtility.PatchConfigUtility
             var customConfigSectionGroup = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).GetSectionGroup(@"CustomConfigs");
 
 
-            return customConfigSectionGroup != null ? customConfigSectionGroup.Sections.Cast<ConfigurationSection>().ToDictionary(section => section.SectionInformation.Name, section => Path.Combine(Common.PathExpand(path, Common.PathExpandOptions.All), section.SectionInformation.Name + ".config")) : null;
+            return customConfigSectionGroup != null ? customConfigSectionGroup.Sections.Keys.Cast<string>().ToDictionary(name => name, name => Path.Combine(Common.PathExpand(path, Common.PathExpandOptions.All), name + ".config")) : null;
         }
 
         internal string GetApplicationName()
