@@ -101,8 +101,7 @@ namespace LocalAgent.ClientService
                 catch (HttpRequestException e)
                 {
                     NLog.LogManager.GetCurrentClassLogger().Error(e);
-                    // The next attempt targets UrlApi only if the client is rebuilt, because
-                    // CreateClient returns early once a client exists.
+                    // The next attempt targets UrlApi: CreateClient builds a client for it.
                     data.dataUrl = configUrl;
                 }
                 catch (Exception ex)
@@ -402,10 +401,10 @@ namespace LocalAgent.ClientService
 
         private void CreateClient(DataInit data)
         {
-            // Built once per instance and then reused. BaseAddress and the Authorization header
-            // are fixed at that moment, so later changes to data.dataUrl or data.authString do not
-            // reach this client.
-            if (_httpClient != null)
+            // Built once per address and then reused: when data.dataUrl changes (a redirect, a 404
+            // or a failed request), the next attempt builds a client for the new address. The
+            // Authorization header is fixed when the client is built.
+            if (_httpClient != null && _httpClient.BaseAddress == DataUri(data))
             {
                 return;
             }
@@ -415,10 +414,7 @@ namespace LocalAgent.ClientService
 
             var httpClient = new HttpClient(handler)
             {
-                BaseAddress = new Uri(
-                string.IsNullOrEmpty(data.dataUrl) ? 
-                    (!string.IsNullOrEmpty(configUrl_redirect) ? configUrl_redirect : configUrl) : 
-                    data.dataUrl),
+                BaseAddress = DataUri(data),
                 Timeout = TimeSpan.FromMinutes(15)
             };
 
@@ -436,13 +432,21 @@ namespace LocalAgent.ClientService
             _httpClient = httpClient;
         }
 
+        private Uri DataUri(DataInit data)
+        {
+            return new Uri(
+                string.IsNullOrEmpty(data.dataUrl) ? 
+                    (!string.IsNullOrEmpty(configUrl_redirect) ? configUrl_redirect : configUrl) : 
+                    data.dataUrl);
+        }
+
         /// <summary>
         /// Same rules as CreateClient, but with its own cached client that asks for
         /// application/octet-stream, for file downloads.
         /// </summary>
         private void CreateClientStream(DataInit data)
         {
-            if (_httpClientForStream != null)
+            if (_httpClientForStream != null && _httpClientForStream.BaseAddress == DataUri(data))
             {
                 return;
             }
@@ -450,10 +454,7 @@ namespace LocalAgent.ClientService
 
             var httpClient = new HttpClient(handler)
             {
-                BaseAddress = new Uri(
-                    string.IsNullOrEmpty(data.dataUrl) ? 
-                        (!string.IsNullOrEmpty(configUrl_redirect) ? configUrl_redirect : configUrl) : 
-                        data.dataUrl),
+                BaseAddress = DataUri(data),
                 Timeout = TimeSpan.FromMinutes(15)
             };
 
@@ -494,8 +495,7 @@ namespace LocalAgent.ClientService
                 // 404 do it for reload config url
                 case HttpStatusCode.NotFound:
                     // Clearing the address makes CreateClient fall back to UrlApi_redirect, or to
-                    // UrlApi when that is empty. This only takes effect when a client is built
-                    // again.
+                    // UrlApi when that is empty.
                     data.dataUrl = null;
                     return false;
             }
