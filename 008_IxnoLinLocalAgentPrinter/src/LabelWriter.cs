@@ -12,7 +12,7 @@ using BaseColor = iTextSharp.text.BaseColor;
 
 namespace IxnoLin.LocalAgent.Printer
 {
-    public class LabelWriter
+    public class LabelWriter : ILabelWriter
     {
         private bool _isBusy;
 
@@ -51,14 +51,14 @@ namespace IxnoLin.LocalAgent.Printer
         private void PlaceQrCode(PdfReader pdf, PdfStamper stp, int qrSize, string qrData)
         {
             PdfDictionary pdfDictionary = pdf.GetPageN(1);
-            PdfArray annotArray = pdfDictionary.GetAsArray(PdfName.ANNOTS);
+            PdfArray annotArray = pdfDictionary.GetAsArray(PdfName.Annots);
             for (int i = 0; i < annotArray.Size; i++)
             {
                 PdfDictionary annDic = (PdfDictionary)PdfReader.GetPdfObject(annotArray[i]);
                 PdfString fieldName = annDic.GetAsString(PdfName.T);
                 if (fieldName != null && fieldName.ToString().Equals("QRCode"))
                 {
-                    PdfArray annRectArray = annDic.GetAsArray(PdfName.RECT);
+                    PdfArray annRectArray = annDic.GetAsArray(PdfName.Rect);
                     float x1 = annRectArray.GetAsNumber(0).FloatValue;
                     float y1 = annRectArray.GetAsNumber(1).FloatValue;
                     float x2 = annRectArray.GetAsNumber(2).FloatValue;
@@ -71,7 +71,7 @@ namespace IxnoLin.LocalAgent.Printer
                     float moduleSize = (annotationCoords.Width < annotationCoords.Height
                         ? annotationCoords.Width
                         : annotationCoords.Height) / qrSize;
-                    canvas.SetColorFill(BaseColor.BLACK);
+                    canvas.SetColorFill(BaseColor.Black);
 
                     int pos = 0;
                     int len = qrData.Length;
@@ -124,6 +124,11 @@ namespace IxnoLin.LocalAgent.Printer
                     break;
                 }
             }
+        }
+
+        public string Print(int encounterId, string template, Dictionary<string, string> data, string paperSizeTemp, int qrSize, string qrData)
+        {
+            return Print(new LabelRequest { EncounterId = encounterId, Template = template, Data = data, TemplatePaperSize = paperSizeTemp, QRSize = qrSize, QRData = qrData });
         }
 
         public string Print(LabelRequest request)
