@@ -96,6 +96,14 @@ namespace IxnoLin.LocalAgent.Scanner
             }
         }
 
+        /// <summary>
+        /// The caller's window is not needed: the acquire message goes to this service's own
+        /// message window, whose messages reach MessageWindowOnMessageHandler and the TWAIN source.
+        /// </summary>
+        public ScanService(IntPtr handle) : this()
+        {
+        }
+
         public ScanService()
         {
             _logger.Debug("ScanService initialization begin");
