@@ -40,7 +40,7 @@ namespace Backend.Tests
 
             Assert.True(File.Exists(CommonConfig));
             Assert.Equal("5000", sections["commonConfiguration"]["UploadFailDelayMs"]);
-            Assert.Equal("%temp%", sections["commonConfiguration"]["BackupTempFolder"]);
+            Assert.Equal(@"%temp%\LocalAgentBackup", sections["commonConfiguration"]["BackupTempFolder"]);
         }
 
         [Fact]

@@ -15,7 +15,6 @@ using IxnoLin.LocalAgent.Backup.IO;
 using IxnoLin.LocalAgent.Backup.Interop;
 using IxnoLin.LocalAgent.Backup.MediaItem;
 using IxnoLin.LocalAgent.Backup.Mvvm;
-using IxnoLin.LocalAgent.Backup.Mvvm.Model.Collection;
 using IxnoLin.LocalAgent.Backup.Mvvm.ObjectServices;
 using IxnoLin.LocalAgent.Backup.Mvvm.ObjectServices.Core;
 using ConfigUtility.PatchConfigUtility;
@@ -567,6 +566,8 @@ namespace IxnoLin.LocalAgent.Backup.ViewModels
 								if (result == MessageBoxResult.Yes)
 								{
 									ProgressLine = "Formating...";
+									// The backup goes on once the erase has finished.
+									IsBackup = true;
 									ExecuteFormatCommand();
 									// Set as soon as the erase is started, not when it finishes.
 									// Any later call skips the blank-media check.

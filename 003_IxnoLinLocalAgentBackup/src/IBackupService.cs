@@ -1,0 +1,18 @@
+namespace IxnoLin.LocalAgent.Backup
+{
+    /// <summary>
+    /// Starts a backup window; false while another backup runs.
+    /// </summary>
+    public interface IBackupService
+    {
+        bool RunBackupClientData(string authString, int userId, int clientId, string dataUrl);
+
+        bool RunBackupEncounterData(int encounterId, int userId, int clientId, string authString, string dataUrl);
+
+        bool RunBackupEncountersData(int[] encountersId, int userId, int clientId, string authString, string dataUrl);
+
+        bool RunBackupEncountersData(PatientInfoInput[] patientsInf, int userId, int clientId, string authString, string dataUrl);
+
+        bool RunBackupEncountersData(PatientContentInfo[] contentInfo, int userId, int clientId, string authString, string dataUrl, bool isAnonymize = false);
+    }
+}
