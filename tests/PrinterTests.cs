@@ -73,7 +73,7 @@ namespace Backend.Tests
         public void A_label_is_printed_filled_read_only_with_its_qr_code_on_the_given_paper()
         {
             ILabelWriter labelWriter = new LabelWriter();
-            var start = DateTime.UtcNow.AddSeconds(-1);
+            var start = DateTime.UtcNow;
 
             var status = labelWriter.Print(7, Template(), new Dictionary<string, string> { { "Name", "Jane Roe" }, { "Mrn", "M123" }, { "Other", "x" } },
                 "100;400;Label;256", 3, "M0 0h1v1h-1z M2 2h1v1h-1z");

@@ -6,29 +6,34 @@ using System;
 using System.ServiceModel;
 using System.Web.Http;
 using System.Web.Http.SelfHost;
+using Unity;
 
 namespace IxnoLin.LocalAgent.WebServer
 {
     public sealed class LocalWebServer: IDisposable
     {
-        public static void Init()
+        /// <summary>
+        /// The controllers use the services that the program registered in its container.
+        /// </summary>
+        public static void Init(IUnityContainer container)
         {
-            ScanService = new ScanService();
-            LabelWriter = new LabelWriter();
-            BackupService = new BackupService();
+            _container = container;
         }
 
-        public static ScanService ScanService { get; private set; }
+        private static IUnityContainer _container;
 
-        public static BackupService BackupService { get; private set; }
+        public static IScanService ScanService { get { return _container.Resolve<IScanService>(); } }
+
+        public static IBackupService BackupService { get { return _container.Resolve<IBackupService>(); } }
         
-        public static LabelWriter LabelWriter { get; private set; }
+        public static ILabelWriter LabelWriter { get { return _container.Resolve<ILabelWriter>(); } }
 
         private readonly HttpSelfHostServer _server;
         private readonly ExtendedHttpSelfHostConfiguration _config;
 
-        public LocalWebServer(string hostAddress)
+        public LocalWebServer(string hostAddress, IUnityContainer container)
         {
+            Init(container);
             LogManager.GetCurrentClassLogger().Debug("LocalWebServer initialization begin");
 
             _config = new ExtendedHttpSelfHostConfiguration(hostAddress)
@@ -66,34 +71,34 @@ namespace IxnoLin.LocalAgent.WebServer
 
         public static void RegisterRoutes(HttpRouteCollection routes)
         {
-            routes.MapHttpRoute("Reqsheet",          "api/scan/reqsheet/",          new {action = "scan", id = "reqsheet"});
-            routes.MapHttpRoute("Worksheet",         "api/scan/worksheet/",         new {action = "scan", id = "worksheet"});
-            routes.MapHttpRoute("Report",            "api/scan/report/",            new {action = "scan", id = "report"});
-            routes.MapHttpRoute("State",             "api/scan/state/",             new {action = "scan", id = "state"});
-            routes.MapHttpRoute("Label",             "api/print/label/",            new {action = "print", id = "label"});
-            routes.MapHttpRoute("BackupClient",      "api/backup/client/",          new {action = "backup", id = "backupclient"});
-            routes.MapHttpRoute("BackupEncounter",   "api/backup/encounter/",       new {action = "backup", id = "backupencounter"});
-            routes.MapHttpRoute("BackupEncounters",  "api/backup/encounters/",      new {action = "backup", id = "backupencounters"});
+            routes.MapHttpRoute("Reqsheet",          "api/scan/reqsheet/",          new {controller = "scan", action = "reqsheet"});
+            routes.MapHttpRoute("Worksheet",         "api/scan/worksheet/",         new {controller = "scan", action = "worksheet"});
+            routes.MapHttpRoute("Report",            "api/scan/report/",            new {controller = "scan", action = "report"});
+            routes.MapHttpRoute("State",             "api/scan/state/",             new {controller = "scan", action = "state"});
+            routes.MapHttpRoute("Label",             "api/print/label/",            new {controller = "print", action = "label"});
+            routes.MapHttpRoute("BackupClient",      "api/backup/client/",          new {controller = "backup", action = "backupclient"});
+            routes.MapHttpRoute("BackupEncounter",   "api/backup/encounter/",       new {controller = "backup", action = "backupencounter"});
+            routes.MapHttpRoute("BackupEncounters",  "api/backup/encounters/",      new {controller = "backup", action = "backupencounters"});
             
             //add new for encounters by multiple patients
-            routes.MapHttpRoute("BackupEncountersByPatients",  "api/backup/encounters4patient/",      new {action = "backup", id = "backupencountersbypatients"});
+            routes.MapHttpRoute("BackupEncountersByPatients",  "api/backup/encounters4patient/",      new {controller = "backup", action = "backupencountersbypatients"});
 
             //add new for for custom encounters
-            routes.MapHttpRoute("BackupEncountersCustom",     "api/backup/encounterscustom/",     new {action = "backup", id = "backupencounterscustom"});
+            routes.MapHttpRoute("BackupEncountersCustom",     "api/backup/encounterscustom/",     new {controller = "backup", action = "backupencounterscustom"});
 
             //add new for for anonymize
-            routes.MapHttpRoute("BackupEncountersAnonymize",  "api/backup/encountersanonymize/",    new {action = "backup", id = "backupencountersanonymize"});
+            routes.MapHttpRoute("BackupEncountersAnonymize",  "api/backup/encountersanonymize/",    new {controller = "backup", action = "backupencountersanonymize"});
             
             //new method GetVersion 
-            routes.MapHttpRoute("GetVersion",        "api/backup/getversion/",      new { action = "backup", id = "getversion" });
+            routes.MapHttpRoute("GetVersion",        "api/backup/getversion/",      new {controller = "backup", action = "getversion"});
 
             //new method Shutdown
-            routes.MapHttpRoute("Shutdown",          "api/backup/shutdown/",        new { action = "backup", id = "shutdown" });
+            routes.MapHttpRoute("Shutdown",          "api/backup/shutdown/",        new {controller = "backup", action = "shutdown"});
 
-            routes.MapHttpRoute("ScanState",         "api/{action}",                new {action = "scan", id = "ScanState"});
+            routes.MapHttpRoute("ScanState",         "api/{action}",                new {controller = "scan", action = "ScanState"});
             
             //action route
-            routes.MapHttpRoute("RunAction",         "api/action/execute/",              new { action = "action", id = "Execute"});
+            routes.MapHttpRoute("RunAction",         "api/action/execute/",              new {controller = "action", action = "Execute"});
         }
     }
 }
