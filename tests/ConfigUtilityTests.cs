@@ -43,15 +43,22 @@ namespace Backend.Tests
             Assert.Equal(@"%temp%\LocalAgentBackup", sections["commonConfiguration"]["BackupTempFolder"]);
         }
 
+        /// <summary>
+        /// The tray's start step: the first start copies the default config into ConfigPath; a
+        /// later version of the program with a patch file moves it up, an earlier one back.
+        /// </summary>
         [Fact]
-        public void PatchConfigs_moves_the_config_up_and_back_to_the_program_version()
+        public void PatchConfigs_at_start_copies_the_default_config_and_moves_it_up_and_back_to_the_program_version()
         {
+            File.Delete(CommonConfig);
             Directory.CreateDirectory(Path.GetDirectoryName(PatchFile));
             File.WriteAllText(PatchFile,
                 "+<add key=\"Added\" value=\"1\" />\n1.0.0.0$$$\n+<add key=\"Later\" value=\"2\" />\n-<add key=\"UploadFailDelayMs\" value=\"5000\" />\n1.1.0.0$$$\n");
             try
             {
-                new ConfigManagerHelper().GetConfigurationSections();
+                new PatchHelper().PatchConfigs();
+                Assert.Equal(File.ReadAllText(Path.Combine(Program.Folder, "Config", "commonConfiguration.config")), File.ReadAllText(CommonConfig));
+
                 File.WriteAllText(CommonConfig, File.ReadAllText(CommonConfig).Replace("<?version 1.0.0.0?>", "<?version 0.9.0.0?>"));
 
                 new PatchHelper().PatchConfigs();

@@ -7,8 +7,9 @@ using System.Windows;
 using System.Windows.Interop;
 using System.Windows.Media;
 
-using Microsoft.Practices.ServiceLocation;
-using Microsoft.Practices.Unity;
+using Unity;
+using Unity.Lifetime;
+using Unity.ServiceLocation;
 
 using IxnoLin.LocalAgent;
 using IxnoLin.LocalAgent.WebServer;
@@ -21,6 +22,9 @@ using ConfigUtility.PatchConfigUtility;
 
 namespace IxnoLin.LocalAgentTray
 {
+    // The agent's Context, not the namespace IxnoLin.Context.
+    using Context = IxnoLin.LocalAgent.Context;
+
     /// <summary>
     /// Interaction logic for MainWindow.xaml
     /// </summary>
