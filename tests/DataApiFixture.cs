@@ -2,7 +2,6 @@ using System;
 using System.Configuration;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using DataApi;
 
@@ -46,10 +45,7 @@ namespace Backend.Tests
         /// </summary>
         public static string Answering(HttpStatusCode status, string location, Action<int> counted)
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            var url = "http://localhost:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
-            probe.Stop();
+            var url = "http://localhost:" + Program.FreePort() + "/";
             var listener = new HttpListener();
             listener.Prefixes.Add(url);
             listener.Start();

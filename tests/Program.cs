@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 
 namespace Backend.Tests
@@ -23,6 +25,15 @@ namespace Backend.Tests
             Unity.UnityContainerExtensions.RegisterInstance<IxnoLin.LocalAgent.Printer.ILabelWriter>(container, new IxnoLin.LocalAgent.Printer.LabelWriter());
             using (new IxnoLin.LocalAgent.WebServer.LocalWebServer(args[1], container))
                 System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
+        }
+
+        public static int FreePort()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
         }
 
         public static string Folder { get { return Path.GetDirectoryName(typeof(Program).Assembly.Location); } }

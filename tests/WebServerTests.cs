@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.Net;
 using System.Net.Http;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using Xunit;
@@ -19,10 +18,7 @@ namespace Backend.Tests
 
         public WebServerFixture()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            Url = "http://localhost:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
-            probe.Stop();
+            Url = "http://localhost:" + Program.FreePort() + "/";
             Process = Process.Start(new ProcessStartInfo("mono", "\"" + typeof(Program).Assembly.Location + "\" serve " + Url) { UseShellExecute = false });
             for (var i = 0; i < 100; i++)
             {

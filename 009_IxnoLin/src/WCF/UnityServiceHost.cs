@@ -15,13 +15,16 @@ namespace IxnoLin.WCF
         }
 
 
+        /// <summary>
+        /// The behavior is added before the host opens, since opening applies the behaviors.
+        /// </summary>
         protected override void OnOpen(TimeSpan timeout)
         {
-            base.OnOpen(timeout);
             if (Description.Behaviors.Find<UnityServiceBehavior>() == null)
             {
                 Description.Behaviors.Add(new UnityServiceBehavior(_serviceLocator));
             }
+            base.OnOpen(timeout);
         }
     }
 }
