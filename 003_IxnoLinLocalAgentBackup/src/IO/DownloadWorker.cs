@@ -62,7 +62,8 @@ namespace IxnoLin.LocalAgent.Backup.IO
                 .Concat((init.PatientsInf ?? new PatientInfoInput[0]).Select(p => new PatientContentInfo { PatientId = p.PatientId, EncounterIds = p.EncounterIds }))
                 .Select(p => Tuple.Create(System.IO.Path.Combine(init.FolderPath, p.PatientId.ToString()), p))
                 .Concat(init.EncounterIds == null ? new Tuple<string, PatientContentInfo>[0]
-                    : new[] { Tuple.Create(init.FolderPath, new PatientContentInfo { EncounterIds = init.EncounterIds }) });
+                    : new[] { Tuple.Create(init.FolderPath, new PatientContentInfo { EncounterIds = init.EncounterIds }) })
+                .ToList();
             foreach (var group in groups)
                 foreach (var encounterId in group.Item2.EncounterIds)
                 {
