@@ -9,7 +9,7 @@ namespace Backend.Tests
     public class MailTests
     {
         [Fact]
-        public void A_message_is_sent_through_the_smtp_client_and_mono_keeps_no_local_host_name()
+        public void A_message_is_sent_through_the_smtp_client()
         {
             var port = Program.FreePort();
             // Python's standard library SMTP server prints each message it receives, a line as b'...'.
@@ -35,7 +35,6 @@ namespace Backend.Tests
 
                 Assert.True(received.Wait(10000));
                 Assert.Contains("Subject: Backup done", received.Result);
-                Assert.Null(client.LocalHostName);
             }
             finally
             {
@@ -43,7 +42,7 @@ namespace Backend.Tests
             }
         }
 
-        private static bool Accepts(int port)
+        internal static bool Accepts(int port)
         {
             try
             {

@@ -101,7 +101,8 @@ namespace Backend.Tests
             Assert.Equal("Wrong template!", new LabelWriter().Print(7, "not a pdf", new Dictionary<string, string>(), null, 0, null));
 
             // The printer list is read once per domain: a new domain sees the queue gone.
-            var queue = Run("lpstat", "-v").Split(' ')[2].TrimEnd(':');
+            // The label queue that .ci/run sets up.
+            const string queue = "DYMO_LabelWriter_450";
             Run("lpadmin", "-x " + queue);
             var domain = AppDomain.CreateDomain("no printer", null, AppDomain.CurrentDomain.SetupInformation);
             try

@@ -45,7 +45,7 @@ namespace IxnoLin.Net.Mail {
                     throw new ArgumentNullException("value");
                 }
 
-                //Set value into the private field named localHostName
+                //Set value into the private field named clientDomain
                 if (null != localHostName) {
                     localHostName.SetValue(this, value);
                 }
@@ -54,7 +54,7 @@ namespace IxnoLin.Net.Mail {
 
         private static FieldInfo GetLocalHostNameField() {
             BindingFlags bindingFlags = BindingFlags.Instance | BindingFlags.NonPublic;
-            return typeof(System.Net.Mail.SmtpClient).GetField("localHostName", bindingFlags);
+            return typeof(System.Net.Mail.SmtpClient).GetField("clientDomain", bindingFlags);
         }
 
 

@@ -5,8 +5,6 @@ namespace IxnoLin.LocalAgent.Backup
     /// </summary>
     public interface IBackupService
     {
-        bool RunBackupClientData(string authString, int userId, int clientId, string dataUrl);
-
         bool RunBackupEncounterData(int encounterId, int userId, int clientId, string authString, string dataUrl);
 
         bool RunBackupEncountersData(int[] encountersId, int userId, int clientId, string authString, string dataUrl);
