@@ -16,10 +16,26 @@ namespace Backend.Tests
         public readonly string Url;
         public readonly Process Process;
 
-        public WebServerFixture()
+        public WebServerFixture() : this(true)
         {
-            Url = "http://localhost:" + Program.FreePort() + "/";
+        }
+
+        /// <summary>
+        /// With answering false it waits only until the port takes a connection, so that the
+        /// server answers no request before the test's own: Mono's Environment.Exit at times hangs
+        /// in a process that has answered an earlier one.
+        /// </summary>
+        internal WebServerFixture(bool answering)
+        {
+            var port = Program.FreePort();
+            Url = "http://localhost:" + port + "/";
             Process = Process.Start(new ProcessStartInfo("mono", "\"" + typeof(Program).Assembly.Location + "\" serve " + Url) { UseShellExecute = false });
+            if (!answering)
+            {
+                for (var i = 0; i < 100 && !MailTests.Accepts(port); i++)
+                    Thread.Sleep(200);
+                return;
+            }
             for (var i = 0; i < 100; i++)
             {
                 try
@@ -96,7 +112,7 @@ namespace Backend.Tests
         [Fact]
         public void Shutdown_ends_the_serving_process()
         {
-            using (var server = new WebServerFixture())
+            using (var server = new WebServerFixture(false))
             {
                 try
                 {

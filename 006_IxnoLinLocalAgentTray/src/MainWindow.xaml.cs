@@ -121,11 +121,11 @@ namespace IxnoLin.LocalAgentTray
             var backupService = new BackupService();
             container.RegisterInstance(typeof(IBackupService), backupService, new ContainerControlledLifetimeManager());
 
-            // Both endpoints are registered under LocalWebServer with no name, so the second
-            // registration replaces the first in the container. Each server receives the container
+            // Each endpoint is registered under LocalWebServer with a name of its own, so the second
+            // registration does not replace (and dispose) the first. Each server receives the container
             // itself to resolve the services registered above.
-            container.RegisterInstance(typeof(LocalWebServer), new LocalWebServer(@"http://localhost:12081", container), new ContainerControlledLifetimeManager());
-            container.RegisterInstance(typeof(LocalWebServer), new LocalWebServer(@"https://localagent.example:12082", container), new ContainerControlledLifetimeManager());
+            container.RegisterInstance(typeof(LocalWebServer), "http", new LocalWebServer(@"http://localhost:12081", container), new ContainerControlledLifetimeManager());
+            container.RegisterInstance(typeof(LocalWebServer), "https", new LocalWebServer(@"https://localagent.example:12082", container), new ContainerControlledLifetimeManager());
         }
 
         #endregion
