@@ -21,7 +21,7 @@ namespace IxnoLin.LocalAgent.Scanner
         private const ushort MSG_GET = 1, MSG_GETFIRST = 4, MSG_GETNEXT = 5, MSG_RESET = 7, MSG_XFERREADY = 0x101, MSG_CLOSEDSREQ = 0x102,
             MSG_CLOSEDSOK = 0x103, MSG_OPENDSM = 0x301, MSG_OPENDS = 0x401, MSG_CLOSEDS = 0x402, MSG_DISABLEDS = 0x501,
             MSG_ENABLEDS = 0x502, MSG_PROCESSEVENT = 0x601, MSG_ENDXFER = 0x701;
-        private const short TWRC_SUCCESS = 0, TWRC_DSEVENT = 4, TWRC_XFERDONE = 6;
+        private const short TWRC_SUCCESS = 0, TWRC_CANCEL = 3, TWRC_DSEVENT = 4, TWRC_XFERDONE = 6;
 
         private readonly IntPtr _hwnd;
         private readonly bool _managerOpen;
@@ -137,8 +137,12 @@ namespace IxnoLin.LocalAgent.Scanner
             do
             {
                 var dib = IntPtr.Zero;
-                if (DSM_Entry(_application, _source, DG_IMAGE, DAT_IMAGENATIVEXFER, MSG_GET, ref dib) != TWRC_XFERDONE)
+                var result = DSM_Entry(_application, _source, DG_IMAGE, DAT_IMAGENATIVEXFER, MSG_GET, ref dib);
+                if (result != TWRC_XFERDONE)
                 {
+                    // A cancel leaves the source in state 7, where only MSG_ENDXFER is allowed.
+                    if (result == TWRC_CANCEL)
+                        DSM_Entry(_application, _source, DG_CONTROL, DAT_PENDINGXFERS, MSG_ENDXFER, pending);
                     DSM_Entry(_application, _source, DG_CONTROL, DAT_PENDINGXFERS, MSG_RESET, pending);
                     break;
                 }
