@@ -87,6 +87,50 @@ namespace Backend.Tests
             }
         }
 
+        /// <summary>
+        /// Text before a block's first change is no change, a patch file needs no universal block,
+        /// and a config file without a version mark is left as it is.
+        /// </summary>
+        [Fact]
+        public void PatchConfigs_applies_only_the_marked_changes_of_the_versions_between()
+        {
+            File.Delete(CommonConfig);
+            Directory.CreateDirectory(Path.GetDirectoryName(PatchFile));
+            File.WriteAllText(PatchFile, "+<add key=\"Old\" value=\"0\" />\n0.8.0.0$$$\n<add key=\"Note\" value=\"x\" />\n" +
+                "+<add key=\"Early\" value=\"1\" />\n0.9.0.0$$$\n+<add key=\"Later\" value=\"2\" />\n1.1.0.0$$$\n");
+            try
+            {
+                new PatchHelper().PatchConfigs();
+                var original = File.ReadAllText(CommonConfig);
+                File.WriteAllText(CommonConfig, original.Replace("<?version 1.0.0.0?>", "<?version 0.8.0.0?>"));
+
+                new PatchHelper().PatchConfigs();
+
+                var common = new ConfigManagerHelper().GetConfigurationSections()["commonConfiguration"];
+                Assert.Equal("1", common["Early"]);
+                Assert.Null(common["Note"]);
+                Assert.Null(common["Old"]);
+
+                File.WriteAllText(CommonConfig, File.ReadAllText(CommonConfig)
+                    .Replace("<?version 1.0.0.0?>", "<?version 1.2.0.0?>").Replace("\"Early\" value=\"1\"", "\"Later\" value=\"2\""));
+
+                new PatchHelper().PatchConfigs();
+
+                Assert.Null(new ConfigManagerHelper().GetConfigurationSections()["commonConfiguration"]["Later"]);
+                Assert.Contains("<?version 1.0.0.0?>", File.ReadAllText(CommonConfig));
+
+                var unversioned = original.Replace("<?version 1.0.0.0?>", "");
+                File.WriteAllText(CommonConfig, unversioned);
+                new PatchHelper().PatchConfigs();
+                Assert.Equal(unversioned, File.ReadAllText(CommonConfig));
+            }
+            finally
+            {
+                File.Delete(PatchFile);
+                File.Delete(CommonConfig);
+            }
+        }
+
         [Fact]
         public void ConfigManager_saves_typed_parameters_and_loads_them_back()
         {
@@ -104,6 +148,12 @@ namespace Backend.Tests
             Assert.Equal(new[] { "A", "B" }, loaded.GetParameter("Sources", typeof(string[])));
             Assert.Equal("none", loaded.GetParameter("Missing", typeof(string), "none"));
             File.Delete(file);
+
+            // A bare file name is saved in the current directory.
+            var bare = Guid.NewGuid() + ".cfg";
+            settings.SaveToFile(bare);
+            Assert.True(File.Exists(bare));
+            File.Delete(bare);
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 
 using System.Xml;
@@ -151,7 +152,7 @@ namespace ConfigUtility.CustomConfigUtility
 
             if (!string.IsNullOrEmpty(NodeName)) AttrXRA = new XmlRootAttribute(NodeName);
 
-            XmlSerializer SerializeStream = new XmlSerializer(NodeData.GetType(), AttrXRA);
+            XmlSerializer SerializeStream = GetSerializer(NodeData.GetType(), AttrXRA);
             SerializeStream.Serialize(StreamIn, NodeData);
 
             StreamIn.Position = 0;
@@ -186,7 +187,7 @@ namespace ConfigUtility.CustomConfigUtility
 
             if (!string.IsNullOrEmpty(NodeName)) AttrXRA = new XmlRootAttribute(NodeName);
 
-            XmlSerializer DeserializeStream = new XmlSerializer(ObjectType, AttrXRA);
+            XmlSerializer DeserializeStream = GetSerializer(ObjectType, AttrXRA);
 
             object R = DeserializeStream.Deserialize(StreamOut);
 
@@ -195,13 +196,30 @@ namespace ConfigUtility.CustomConfigUtility
             return R;
         }
 
+        private static readonly Dictionary<string, XmlSerializer> Serializers = new Dictionary<string, XmlSerializer>();
+
+        /// <summary>
+        /// A serializer with a root attribute builds an assembly that is never unloaded, so one is
+        /// built per type and root name and then kept.
+        /// </summary>
+        private static XmlSerializer GetSerializer(Type ObjectType, XmlRootAttribute AttrXRA)
+        {
+            string Key = ObjectType.AssemblyQualifiedName + "|" + (AttrXRA == null ? null : AttrXRA.ElementName);
+            lock (Serializers)
+            {
+                XmlSerializer S;
+                if (!Serializers.TryGetValue(Key, out S)) Serializers.Add(Key, S = new XmlSerializer(ObjectType, AttrXRA));
+                return S;
+            }
+        }
+
         private void SaveDoc(object Out)
         {
             string FP = Out as string;
             // The target directory is created first so saving to a new per-user path does not
-            // fail.
+            // fail; a bare file name is saved in the current directory.
             string D = Path.GetDirectoryName(FP);
-            if (!Directory.Exists(D)) Directory.CreateDirectory(D);
+            if (!string.IsNullOrEmpty(D) && !Directory.Exists(D)) Directory.CreateDirectory(D);
 
             XmlWriterSettings XWS = new XmlWriterSettings { Indent = true };
             XmlWriter XW = null;

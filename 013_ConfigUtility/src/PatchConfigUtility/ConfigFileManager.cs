@@ -99,14 +99,14 @@ namespace ConfigUtility.PatchConfigUtility
         }
 
         /// <summary>
-        /// The content is parsed and reformatted before writing; FileMode.Truncate needs the file
-        /// to exist already.
+        /// The content is parsed and reformatted before the file is truncated, so content that is
+        /// not XML leaves the file as it was; FileMode.Truncate needs the file to exist already.
         /// </summary>
         internal void WriteConfig(string configPath, string content)
         {
+            var document = XDocument.Parse(content);
             using (var writer = new StreamWriter(new FileStream(configPath, FileMode.Truncate)))
             {
-                var document = XDocument.Parse(content);
                 var modifiedContent = document.ToString();
                 writer.Write(modifiedContent);
             }

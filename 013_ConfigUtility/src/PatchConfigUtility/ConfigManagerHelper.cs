@@ -51,7 +51,7 @@ namespace ConfigUtility.PatchConfigUtility
 
         /// <summary>
         /// Maps each section in the "CustomConfigs" group to "&lt;expanded
-        /// ConfigPath&gt;\&lt;section&gt;.config"; returns null when the group is absent.
+        /// ConfigPath&gt;\&lt;section&gt;.config"; returns no paths when the group is absent.
         /// </summary>
         internal Dictionary<string, string> GetConfigurationsPath()
         {
@@ -60,7 +60,7 @@ namespace ConfigUtility.PatchConfigUtility
             var customConfigSectionGroup = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).GetSectionGroup(@"CustomConfigs");
 
 
-            return customConfigSectionGroup != null ? customConfigSectionGroup.Sections.Keys.Cast<string>().ToDictionary(name => name, name => Path.Combine(Common.PathExpand(path, Common.PathExpandOptions.All), name + ".config")) : null;
+            return customConfigSectionGroup != null ? customConfigSectionGroup.Sections.Keys.Cast<string>().ToDictionary(name => name, name => Path.Combine(Common.PathExpand(path, Common.PathExpandOptions.All), name + ".config")) : new Dictionary<string, string>();
         }
 
         internal string GetApplicationName()

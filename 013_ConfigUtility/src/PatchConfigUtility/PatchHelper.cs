@@ -39,11 +39,16 @@ namespace ConfigUtility.PatchConfigUtility
         private UpdateType _updateType=UpdateType.NoUpdate;
         
         /// <summary>
-        /// Equal versions leave the field unchanged, so a value from an earlier file can remain.
+        /// Equal versions leave the field unchanged, so a value from an earlier file can remain. A
+        /// file without a version mark is not patched.
         /// </summary>
         private void SetUpdateType(ConfigManagerHelper manager, string configPath)
         {
-            if (manager.GetConfigVersion(configPath) < manager.GetAppVersion())
+            if (manager.GetConfigVersion(configPath) == null)
+            {
+                _updateType = UpdateType.NoUpdate;
+            }
+            else if (manager.GetConfigVersion(configPath) < manager.GetAppVersion())
             {
                 _updateType = UpdateType.Update;
             }
@@ -141,8 +146,8 @@ namespace ConfigUtility.PatchConfigUtility
                             }
                         }
                         // When no block matches the target version, the unversioned "$$$" block is
-                        // applied too; it must exist or the lookup throws.
-                        if (result==false)//file does not contain info about version so it is universal
+                        // applied too, if the file has one.
+                        if (result==false && patchFile.ContainsKey("$$$"))//file does not contain info about version so it is universal
                             patches.Add(new VersionUpdate() { UpdateType = UpdateType.Update, Version = "$$$" }, patchFile["$$$"]);
                        
                     }
@@ -173,7 +178,7 @@ namespace ConfigUtility.PatchConfigUtility
                         }
                         i++;
                     }
-                    if (result == false)
+                    if (result == false && patchFile.ContainsKey("$$$"))
                         patches.Add(new VersionUpdate() { UpdateType = UpdateType.Revert, Version = "$$$", Key=i }, patchFile["$$$"]);
                     // Reversal makes newer blocks undo first, e.g. 1.3 then 1.2 when going from
                     // 1.3 to 1.1.
@@ -295,6 +300,7 @@ namespace ConfigUtility.PatchConfigUtility
             foreach (var pair in values)
             {
                 var stringBuilder = new StringBuilder();
+                action = Actions.Def;
                 foreach (var s in pair.Value)
                 {                 
                     // "-" starts a Delete fragment and "+" an Add fragment; other lines continue
