@@ -76,7 +76,7 @@ namespace Backend.Tests
             var start = DateTime.UtcNow;
 
             var status = labelWriter.Print(7, Template(), new Dictionary<string, string> { { "Name", "Jane Roe" }, { "Mrn", "M123" }, { "Other", "x" } },
-                "100;400;Label;256", 3, "M0 0h1v1h-1z M2 2h1v1h-1z");
+                "100;400;Label;256", 3, "M0 0h1v2h-1z M2 2h1v1h-1z");
 
             Assert.Equal("success", status);
             var printed = Printed(start);
@@ -91,14 +91,17 @@ namespace Backend.Tests
             Assert.Equal(PdfFormField.FF_READ_ONLY, flags & PdfFormField.FF_READ_ONLY);
             Assert.Equal(2, spooled.GetPageN(1).GetAsArray(PdfName.Annots).Size);
             var content = System.Text.Encoding.ASCII.GetString(spooled.GetPageContent(1));
-            Assert.Contains("216 48 24 24 re", content);
+            Assert.Contains("216 24 24 48 re", content);
             Assert.Contains("264 0 24 24 re", content);
         }
 
         [Fact]
         public void A_template_that_is_no_base64_pdf_is_refused_and_no_label_printer_is_not_found()
         {
-            Assert.Equal("Wrong template!", new LabelWriter().Print(7, "not a pdf", new Dictionary<string, string>(), null, 0, null));
+            // A label that fails while it is filled leaves the writer free for the next one.
+            var labelWriter = new LabelWriter();
+            Assert.Throws<NullReferenceException>(() => labelWriter.Print(7, Template(), null, null, 0, null));
+            Assert.Equal("Wrong template!", labelWriter.Print(7, "not a pdf", new Dictionary<string, string>(), null, 0, null));
 
             // The printer list is read once per domain: a new domain sees the queue gone.
             // The label queue that .ci/run sets up.

@@ -52,7 +52,7 @@ namespace IxnoLin.LocalAgent.Printer
         {
             PdfDictionary pdfDictionary = pdf.GetPageN(1);
             PdfArray annotArray = pdfDictionary.GetAsArray(PdfName.Annots);
-            for (int i = 0; i < annotArray.Size; i++)
+            for (int i = 0; annotArray != null && i < annotArray.Size; i++)
             {
                 PdfDictionary annDic = (PdfDictionary)PdfReader.GetPdfObject(annotArray[i]);
                 PdfString fieldName = annDic.GetAsString(PdfName.T);
@@ -107,7 +107,7 @@ namespace IxnoLin.LocalAgent.Printer
                                     height = -height;
                                 }
 
-                                canvas.Rectangle(x1 + (x0) * moduleSize, y1 + (qrSize - y0 - 1) * moduleSize,
+                                canvas.Rectangle(x1 + (x0) * moduleSize, y1 + (qrSize - y0 - height) * moduleSize,
                                     width * moduleSize, height * moduleSize);
                                 x0 = y0 = width = height = 0;
 
@@ -173,33 +173,43 @@ namespace IxnoLin.LocalAgent.Printer
             }
 
 
-            using (var ms = new MemoryStream())
+            try
             {
-                using (var st = new PdfStamper(reader, ms))
+                using (var ms = new MemoryStream())
                 {
-                    var form = st.AcroFields;
-
-                    var fieldKeys = form.Fields.Keys;
-
-                    foreach (var field in request.Data)
+                    using (var st = new PdfStamper(reader, ms))
                     {
-                        if (fieldKeys.Any(f => f == field.Key))
+                        var form = st.AcroFields;
+
+                        var fieldKeys = form.Fields.Keys;
+
+                        foreach (var field in request.Data)
                         {
-                            form.SetField(field.Key, field.Value);
-                            form.SetFieldProperty(field.Key, "setfflags", PdfFormField.FF_READ_ONLY, null);
+                            if (fieldKeys.Any(f => f == field.Key))
+                            {
+                                form.SetField(field.Key, field.Value);
+                                form.SetFieldProperty(field.Key, "setfflags", PdfFormField.FF_READ_ONLY, null);
+                            }
+                        }
+
+                        if (request.QRSize > 0 && !String.IsNullOrEmpty(request.QRData))
+                        {
+                            PlaceQrCode(reader, st, request.QRSize, request.QRData);
                         }
                     }
 
-                    if (request.QRSize > 0 && !String.IsNullOrEmpty(request.QRData))
-                    {
-                        PlaceQrCode(reader, st, request.QRSize, request.QRData);
-                    }
+                    pdf = new PdfDocument(ms.ToArray());
                 }
-
-                pdf = new PdfDocument(ms.ToArray());
             }
-
-            reader.Dispose();
+            catch (Exception)
+            {
+                _isBusy = false;
+                throw;
+            }
+            finally
+            {
+                reader.Dispose();
+            }
 
             var printed = false;
             var rsize = GetPaperSize(request.TemplatePaperSize);
