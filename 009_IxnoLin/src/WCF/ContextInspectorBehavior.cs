@@ -100,7 +100,8 @@ namespace IxnoLin.WCF
         {
             var channelDispatcher = endpointDispatcher.ChannelDispatcher;
             if (channelDispatcher == null) return;
-            foreach (var ed in channelDispatcher.Endpoints) ed.DispatchRuntime.MessageInspectors.Add(this);
+            // Only this endpoint's own: each endpoint that shares the listener applies the behavior itself.
+            endpointDispatcher.DispatchRuntime.MessageInspectors.Add(this);
         }
 
         /// <summary>
