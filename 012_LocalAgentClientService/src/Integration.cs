@@ -65,10 +65,10 @@ namespace LocalAgent.ClientService
 
                     using (var responseTask = _httpClient.PostAsJsonAsync("api/DataService/GetFileSpecListByEncounters", encounterIds))
                     {
-                        // .Result blocks the calling thread and wraps failures in an
-                        // AggregateException. Such failures reach the general catch rather than
-                        // the HttpRequestException catch.
-                        var response = responseTask.Result;
+                        // GetResult blocks the calling thread and throws a failure unwrapped, so a
+                        // failed connection reaches the HttpRequestException catch and a timeout the
+                        // TaskCanceledException check.
+                        var response = responseTask.GetAwaiter().GetResult();
                         if (ProcessResponseRedirect(response, data))
                         {
                             // A 401 is thrown as a plain Exception, so it is not retried and comes
@@ -174,7 +174,7 @@ namespace LocalAgent.ClientService
                     CreateClientStream(data);
                     using (var responseTask = _httpClientForStream.GetAsync(url))
                     {
-                        var response = responseTask.Result;
+                        var response = responseTask.GetAwaiter().GetResult();
                         if (ProcessResponseRedirect(response, data))
                         {
                             if (response.StatusCode == HttpStatusCode.Unauthorized)
@@ -182,12 +182,11 @@ namespace LocalAgent.ClientService
 
                             response.EnsureSuccessStatusCode();
                             var task = response.Content.ReadAsByteArrayAsync();
-                            Stream resultStream = new MemoryStream(task.Result);
                             task.Wait(HTTP_TIMEOUT);
                             switch (task.Status)
                             {
                                 case TaskStatus.RanToCompletion:
-                                    return resultStream;
+                                    return new MemoryStream(task.Result);
                                 case TaskStatus.Faulted:
                                     throw task.Exception ?? new Exception("Unhandled exception");
                                 default:
@@ -235,7 +234,7 @@ namespace LocalAgent.ClientService
 
                     using (var responseTask = _httpClient.GetAsync(url))
                     {
-                        var response = responseTask.Result;
+                        var response = responseTask.GetAwaiter().GetResult();
                         if (ProcessResponseRedirect(response, data))
                         {
                             if (response.StatusCode == HttpStatusCode.Unauthorized)
@@ -293,7 +292,7 @@ namespace LocalAgent.ClientService
                     // receive it more than once.
                     using (var responseTask = _httpClient.PostAsJsonAsync("api/FileService/PutScanFiles", scan))
                     {
-                        var response = responseTask.Result;
+                        var response = responseTask.GetAwaiter().GetResult();
                         if (ProcessResponseRedirect(response, data))
                         {
                             if (response.StatusCode == HttpStatusCode.Unauthorized)
@@ -351,7 +350,7 @@ namespace LocalAgent.ClientService
                     // it, up to five attempts.
                     using (var responseTask = _httpClient.PostAsJsonAsync("api/DataService/PutLog", log))
                     {
-                        var response = responseTask.Result;
+                        var response = responseTask.GetAwaiter().GetResult();
                         if (ProcessResponseRedirect(response, data))
                         {
                             if (response.StatusCode == HttpStatusCode.Unauthorized)

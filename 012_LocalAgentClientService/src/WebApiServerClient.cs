@@ -69,7 +69,7 @@ namespace LocalAgent.ClientService
                     CreateClient(data);
                     using (Task<HttpResponseMessage> postTask = _httpClient.PostAsJsonAsync(url, item))
                     {
-                        var response = postTask.Result;
+                        var response = postTask.GetAwaiter().GetResult();
                         if (ProcessResponseRedirect(response, data))
                         {
                             if (response.StatusCode == HttpStatusCode.Unauthorized) throw new UnauthorizedAccessException("Unauthorized");
@@ -92,6 +92,7 @@ namespace LocalAgent.ClientService
                 {
                     LogManager.GetCurrentClassLogger().Error(e);
                     data.dataUrl = UrlApi;
+                    _httpClient = null;
                 }
                 catch (Exception e)
                 {
@@ -131,7 +132,7 @@ namespace LocalAgent.ClientService
 
                     using (Task<HttpResponseMessage> getTask = _httpClient.GetAsync(url, HttpCompletionOption.ResponseHeadersRead))
                     {
-                        var response = getTask.Result;
+                        var response = getTask.GetAwaiter().GetResult();
                         if (ProcessResponseRedirect(response, data))
                         {
                             if (response.StatusCode == HttpStatusCode.Unauthorized) throw new UnauthorizedAccessException("Unauthorized");
@@ -148,11 +149,13 @@ namespace LocalAgent.ClientService
                                     throw new TimeoutException("Timeout occurred get file");
                             }
                         }
+                        response.Dispose();
                     }
                 }
                 catch (HttpRequestException)
                 {
                     data.dataUrl = UrlApi;
+                    _httpClient = null;
                 }
                 catch (Exception e)
                 {
@@ -192,7 +195,7 @@ namespace LocalAgent.ClientService
 
                     using (Task<HttpResponseMessage> postTask = _httpClient.PostAsJsonAsync(url, new[] { id }))
                     {
-                        var response = postTask.Result;
+                        var response = postTask.GetAwaiter().GetResult();
                         if (ProcessResponseRedirect(response, data))
                         {
                             if (response.StatusCode == HttpStatusCode.Unauthorized) throw new Exception("Unauthorized");
@@ -214,6 +217,7 @@ namespace LocalAgent.ClientService
                 catch (HttpRequestException)
                 {
                     data.dataUrl = UrlApi;
+                    _httpClient = null;
                 }
                 catch (Exception e)
                 {
@@ -248,7 +252,7 @@ namespace LocalAgent.ClientService
 
                     using (Task<HttpResponseMessage> getTask = _httpClient.GetAsync(url))
                     {
-                        var response = getTask.Result;
+                        var response = getTask.GetAwaiter().GetResult();
                         if (ProcessResponseRedirect(response, data))
                         {
                             if (response.StatusCode == HttpStatusCode.Unauthorized) throw new Exception("Unauthorized");
@@ -271,6 +275,7 @@ namespace LocalAgent.ClientService
                 catch (HttpRequestException)
                 {
                     data.dataUrl = UrlApi;
+                    _httpClient = null;
                 }
                 catch (Exception e)
                 {
@@ -323,7 +328,7 @@ namespace LocalAgent.ClientService
             {
                 case HttpStatusCode.Found:
                 case HttpStatusCode.TemporaryRedirect:
-                    data.dataUrl = response.Headers.Location.AbsoluteUri.Replace(response.Headers.Location.AbsolutePath, "");
+                    data.dataUrl = response.Headers.Location.GetLeftPart(UriPartial.Authority);
                     UtilRedirect.UpdateDataUrl(data.dataUrl);
                     _httpClient.Dispose();
                     _httpClient = null;
@@ -332,6 +337,7 @@ namespace LocalAgent.ClientService
                     return false;
                 case HttpStatusCode.NotFound:
                     data.dataUrl = null;
+                    _httpClient = null;
                     return false;
                 default:
                     return true;
