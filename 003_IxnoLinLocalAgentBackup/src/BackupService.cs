@@ -116,11 +116,13 @@ namespace IxnoLin.LocalAgent.Backup
                         // The flag is set before posting, so the service counts as busy from this
                         // moment until the window closes, even while the post is still queued.
                         _isBusy = true;
+                        // A client backup has no payload: it takes the int[] path with none.
                         _asyncOperation.Post(_runBackup, new object[]
                         {
-                            authString,
+                            null,
                             userId,
                             clientId,
+                            authString,
                             dataUrl
                         });
                         return true;

@@ -570,7 +570,7 @@ namespace IxnoLin.LocalAgent.Backup.ViewModels
 									IsBackup = true;
 									ExecuteFormatCommand();
 									// Set as soon as the erase is started, not when it finishes.
-									// Any later call skips the blank-media check.
+									// Any later call skips the blank-media check, unless the erase fails.
 									_cleaned = true;
 								}
 								// This call always stops after the prompt; when chosen, the erase
@@ -598,13 +598,14 @@ namespace IxnoLin.LocalAgent.Backup.ViewModels
 				byte count = default(byte);
 				byte failedCount = default(byte);
 				// All three passes always run, and the backup is abandoned only when every pass
-				// throws. Only subfolders are removed; loose files in the temp root stay.
+				// throws. Only the backups' own subfolders (C<user>_<time>) are removed, so other
+				// programs' folders in a shared temp folder stay, and so do loose files.
 				while (count < 3)
 				{
 					++count;
 					try
 					{
-						foreach (DirectoryInfo folder in new DirectoryInfo(path).GetDirectories())
+						foreach (DirectoryInfo folder in new DirectoryInfo(path).GetDirectories("C????????_*"))
 						{
 							folder.Delete(true);
 						}
@@ -678,7 +679,9 @@ namespace IxnoLin.LocalAgent.Backup.ViewModels
 			// Each time the user chooses OK, the check runs again recursively until supported
 			// media is in the drive; Cancel abandons the burn.
 			MsftDiscFormat2Data discFormatData = new MsftDiscFormat2DataClass();
-			if (!discFormatData.IsCurrentMediaSupported(_currentRecorder))
+			var mediaSupported = discFormatData.IsCurrentMediaSupported(_currentRecorder);
+			Marshal.ReleaseComObject(discFormatData);
+			if (!mediaSupported)
 			{
 				var messageBoxService = GetService<IMessageBoxService>();
 				if (messageBoxService != null)
@@ -693,7 +696,8 @@ namespace IxnoLin.LocalAgent.Backup.ViewModels
 				return;
 			}
 			// Only the top level of the download folder is enumerated; each file and each folder
-			// becomes one media item.
+			// becomes one media item, in place of the items of an earlier attempt.
+			MediaItems.Clear();
 			foreach (string file in Directory.GetFiles(path))
 			{
 				MediaItems.Add(new FileItem(file));
@@ -1450,6 +1454,8 @@ namespace IxnoLin.LocalAgent.Backup.ViewModels
 			else
 			{
 				IsBackup = false;
+				// The disc was not erased: the next backup checks it again.
+				_cleaned = false;
 				ProgressLine = "Error Formatting Disc!";
 			}
 		}
