@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Diagnostics;
 using System.Net;
 using System.Net.Http;
@@ -72,7 +73,7 @@ namespace Backend.Tests
             {
                 var response = client.PostAsync(url, new StringContent(body, Encoding.UTF8, mediaType)).Result;
                 Assert.Equal(HttpStatusCode.OK, response.StatusCode);
-                Assert.Equal("*", string.Join("", response.Headers.GetValues("Access-Control-Allow-Origin")));
+                Assert.Equal(ConfigurationManager.AppSettings["AllowedOrigin"], string.Join("", response.Headers.GetValues("Access-Control-Allow-Origin")));
                 return response.Content.ReadAsStringAsync().Result;
             }
         }
@@ -87,6 +88,19 @@ namespace Backend.Tests
         {
             Assert.Equal("{\"version\":\"1.0.0.0\"}", Post(_url + "api/backup/getversion/", ""));
             Assert.Equal("{\"ok\":1,\"viewModel\":{\"Version\":\"1.0.0.0\"}}", Execute("getversion", "{}"));
+        }
+
+        [Fact]
+        public void Only_the_allowed_web_page_may_call_the_agent()
+        {
+            foreach (var origin in new[] { "http://other.example", ConfigurationManager.AppSettings["AllowedOrigin"] })
+                using (var client = new HttpClient())
+                {
+                    var request = new HttpRequestMessage(HttpMethod.Post, _url + "api/backup/getversion/") { Content = new StringContent("") };
+                    request.Headers.Add("Origin", origin);
+                    var allowed = origin == ConfigurationManager.AppSettings["AllowedOrigin"];
+                    Assert.Equal(allowed ? HttpStatusCode.OK : HttpStatusCode.Forbidden, client.SendAsync(request).Result.StatusCode);
+                }
         }
 
         [Fact]

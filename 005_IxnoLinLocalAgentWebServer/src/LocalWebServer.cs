@@ -3,6 +3,7 @@ using IxnoLin.LocalAgent.Printer;
 using IxnoLin.LocalAgent.Scanner;
 using NLog;
 using System;
+using System.Configuration;
 using System.ServiceModel;
 using System.Web.Http;
 using System.Web.Http.SelfHost;
@@ -28,6 +29,11 @@ namespace IxnoLin.LocalAgent.WebServer
         
         public static ILabelWriter LabelWriter { get { return _container.Resolve<ILabelWriter>(); } }
 
+        /// <summary>
+        /// The origin of the web page that may call the agent (appSettings AllowedOrigin).
+        /// </summary>
+        public static string AllowedOrigin { get { return ConfigurationManager.AppSettings["AllowedOrigin"]; } }
+
         private readonly HttpSelfHostServer _server;
         private readonly ExtendedHttpSelfHostConfiguration _config;
 
@@ -41,11 +47,13 @@ namespace IxnoLin.LocalAgent.WebServer
                               MaxReceivedMessageSize = 10485760
                           };
             RegisterRoutes(_config.Routes);
+            _config.MessageHandlers.Add(new OriginCheckHandler());
 
             _server = new HttpSelfHostServer(_config);
             try
             {
                 _server.OpenAsync().Wait();
+                LogManager.GetCurrentClassLogger().Debug("HttpSelfHostServer started on {0}", hostAddress);
             }
             catch (AddressAlreadyInUseException e)
             {
@@ -55,8 +63,6 @@ namespace IxnoLin.LocalAgent.WebServer
             {
                 LogManager.GetCurrentClassLogger().Error(e);
             }
-
-            LogManager.GetCurrentClassLogger().Debug("HttpSelfHostServer started on {0}", hostAddress);
         }
 
         public void Dispose()

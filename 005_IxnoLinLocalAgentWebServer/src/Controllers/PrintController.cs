@@ -42,7 +42,7 @@ namespace IxnoLin.LocalAgent.WebServer.Controllers
         protected HttpResponseMessage Json(object value)
         {
             HttpResponseMessage result = Request.CreateResponse(HttpStatusCode.OK, value, new JsonMediaTypeFormatter());
-            result.Headers.Add("Access-Control-Allow-Origin", "*");
+            result.Headers.Add("Access-Control-Allow-Origin", LocalWebServer.AllowedOrigin);
             return result;
         }
     }

@@ -12,10 +12,14 @@ namespace IxnoLin.LocalAgent.WebServer.Controllers.CustomRequest.ScanRequest
         private TaskRequest DecodeParams(Dictionary<string,string> param)
         {
             var data = new TaskRequest {Data = new Dictionary<string, string>()};
+            int id;
             foreach (var par in param)
             {
                 if (par.Key == "authString")
                     data.authString = par.Value;
+                // An id that is no number is not enough data.
+                else if ((par.Key == "userId" || par.Key == "clientId") && !Int32.TryParse(par.Value, out id))
+                    return null;
                 else if (par.Key == "userId")
                     data.userId = Int32.Parse(par.Value);
                 else if (par.Key == "clientId")
