@@ -10,7 +10,7 @@ namespace IxnoLin.LocalAgent.Printer {
         /// <summary>
         /// Parameter meanings are fixed by implementations; only the string result is declared.
         /// </summary>
-        String Print(int encounterId, String template, System.Collections.Generic.Dictionary<String, String> data, String paperSizeTemp, int qrSize, String qrData);
+        String Print(int encounterId, String template, System.Collections.Generic.Dictionary<String, String> data, String templatePaperSize, int qrSize, String qrData);
     }
 
 }

@@ -48,9 +48,9 @@ namespace IxnoLin.LocalAgent.Printer
             return num;
         }
 
-        private void PlaceQrCode(PdfReader pdf, PdfStamper stp, int qrSize, string qrData)
+        private void PlaceQrCode(PdfReader reader, PdfStamper stamper, int qrSize, string qrData)
         {
-            PdfDictionary pdfDictionary = pdf.GetPageN(1);
+            PdfDictionary pdfDictionary = reader.GetPageN(1);
             PdfArray annotArray = pdfDictionary.GetAsArray(PdfName.Annots);
             for (int i = 0; annotArray != null && i < annotArray.Size; i++)
             {
@@ -65,7 +65,7 @@ namespace IxnoLin.LocalAgent.Printer
                     float y2 = annRectArray.GetAsNumber(3).FloatValue;
 
                     PdfRectangle annotationCoords = new PdfRectangle(x1, y1, x2, y2);
-                    PdfContentByte canvas = stp.GetOverContent(1);
+                    PdfContentByte canvas = stamper.GetOverContent(1);
 
 
                     float moduleSize = (annotationCoords.Width < annotationCoords.Height
@@ -126,9 +126,9 @@ namespace IxnoLin.LocalAgent.Printer
             }
         }
 
-        public string Print(int encounterId, string template, Dictionary<string, string> data, string paperSizeTemp, int qrSize, string qrData)
+        public string Print(int encounterId, string template, Dictionary<string, string> data, string templatePaperSize, int qrSize, string qrData)
         {
-            return Print(new LabelRequest { EncounterId = encounterId, Template = template, Data = data, TemplatePaperSize = paperSizeTemp, QRSize = qrSize, QRData = qrData });
+            return Print(new LabelRequest { EncounterId = encounterId, Template = template, Data = data, TemplatePaperSize = templatePaperSize, QRSize = qrSize, QRData = qrData });
         }
 
         public string Print(LabelRequest request)
@@ -177,9 +177,9 @@ namespace IxnoLin.LocalAgent.Printer
             {
                 using (var ms = new MemoryStream())
                 {
-                    using (var st = new PdfStamper(reader, ms))
+                    using (var stamper = new PdfStamper(reader, ms))
                     {
-                        var form = st.AcroFields;
+                        var form = stamper.AcroFields;
 
                         var fieldKeys = form.Fields.Keys;
 
@@ -194,7 +194,7 @@ namespace IxnoLin.LocalAgent.Printer
 
                         if (request.QRSize > 0 && !String.IsNullOrEmpty(request.QRData))
                         {
-                            PlaceQrCode(reader, st, request.QRSize, request.QRData);
+                            PlaceQrCode(reader, stamper, request.QRSize, request.QRData);
                         }
                     }
 
@@ -212,13 +212,13 @@ namespace IxnoLin.LocalAgent.Printer
             }
 
             var printed = false;
-            var rsize = GetPaperSize(request.TemplatePaperSize);
+            var templatePaperSize = GetPaperSize(request.TemplatePaperSize);
             foreach (var printerName in printerNames)
             {
                 pdf.PrinterName = printerName;
                 pdf.PageScaling = PdfPrintPageScaling.ActualSize;
 
-                var paperSize = rsize ??
+                var paperSize = templatePaperSize ??
                                 pdf.PrintDocument.PrinterSettings.PaperSizes.Cast<PaperSize>().FirstOrDefault(
                                     item => item.Width == 109 && item.Height == 350);
 
