@@ -86,7 +86,7 @@ namespace IxnoLin.LocalAgent.WebServer.Controllers
         
         [HttpPost]
         [ActionName("backupencountersanonymize")]
-        public HttpResponseMessage BackupEncountersAnonymizeRequest(BackupEncountersCustomRequest request)
+        public HttpResponseMessage BackupEncountersAnonymize(BackupEncountersCustomRequest request)
         {
             LogManager.GetCurrentClassLogger().Debug("LocalWebServer.BackupController: Backup begin. UserId = {0}, PatientsId = {1}",
                 request.userId,request.PatientContentInfo.Select(x => x.PatientId).ToArray());

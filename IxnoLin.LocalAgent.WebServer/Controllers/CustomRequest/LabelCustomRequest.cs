@@ -20,12 +20,12 @@ namespace IxnoLin.LocalAgent.WebServer.Controllers.CustomRequest
             try
             {
                 var status = LocalWebServer.LabelWriter.Print(EncounterId, Template, Data, TemplatePaperSize, QRSize, QRData);
-                var Message = status == "busy" ? status : status == "success" ? "" : "error";
+                var message = status == "busy" ? status : status == "success" ? "" : "error";
 
                 return new LabelCustomResponse
                 {
                     Status = status,
-                    Message = Message
+                    Message = message
                 };
             }
             catch (Exception exp)
