@@ -91,7 +91,7 @@ namespace IxnoLin.LocalAgentTray
         /// scanService is assigned only in RegisterDependencies, so clicking Exit before Loaded has
         /// run would dereference null.
         /// </summary>
-        private void MenuItem3_OnClick(object sender, RoutedEventArgs e)
+        private void ExitMenuItem_OnClick(object sender, RoutedEventArgs e)
         {
             this.scanService.Stop();
             this.Close();
