@@ -20,9 +20,9 @@ namespace LocalAgent.ClientService
     {
         IEnumerable<FileSpec2> GetFileSpecListByEncountersAsync(int[] encounterIds, DataInit data);
 
-        IEnumerable<ElectronicDocumentSpec> GetElectronicDocumentListByEncounterAsync(int encounterIds, DataInit data);
+        IEnumerable<ElectronicDocumentSpec> GetElectronicDocumentListByEncounterAsync(int encounterId, DataInit data);
 
-        IEnumerable<FileSpec> GetFileSpecAnnotationListByEncounterAsync(int encounterIds, DataInit data);
+        IEnumerable<FileSpec> GetFileSpecAnnotationListByEncounterAsync(int encounterId, DataInit data);
 
         Stream GetFileDataAsync(long fileId, DataInit data, bool isAnonymize = false);
 
@@ -43,7 +43,7 @@ namespace LocalAgent.ClientService
         /// </summary>
         private const int HTTP_TIMEOUT = 5 * 60 * 1000;
         private string configUrl = ConfigurationManager.AppSettings["UrlApi"];
-        private string configUrl_redirect = ConfigurationManager.AppSettings["UrlApi_redirect"];
+        private string configUrlRedirect = ConfigurationManager.AppSettings["UrlApi_redirect"];
         /// <summary>
         /// Total attempts per call. Each 302, 404, 500 or HttpRequestException uses one attempt.
         /// After 5, the call fails with "To many redirects".
@@ -132,15 +132,15 @@ namespace LocalAgent.ClientService
             throw new WebException("To many redirects");
         }
 
-        public IEnumerable<ElectronicDocumentSpec> GetElectronicDocumentListByEncounterAsync(int encounterIds, DataInit data)
+        public IEnumerable<ElectronicDocumentSpec> GetElectronicDocumentListByEncounterAsync(int encounterId, DataInit data)
         {
             // The id is placed straight into the query string. Being an int, it needs no escaping.
-            return Get<ElectronicDocumentSpec>("api/DataService/GetElectronicDocumentListByEncounter?encounterId=" + encounterIds, data);
+            return Get<ElectronicDocumentSpec>("api/DataService/GetElectronicDocumentListByEncounter?encounterId=" + encounterId, data);
         }
 
-        public IEnumerable<FileSpec> GetFileSpecAnnotationListByEncounterAsync(int encounterIds, DataInit data)
+        public IEnumerable<FileSpec> GetFileSpecAnnotationListByEncounterAsync(int encounterId, DataInit data)
         {
-            return Get<FileSpec>("api/DataService/GetFileSpecAnnotationListByEncounter?encounterId=" + encounterIds, data);
+            return Get<FileSpec>("api/DataService/GetFileSpecAnnotationListByEncounter?encounterId=" + encounterId, data);
         }
 
         public Stream GetFileDataAsync(long fileId, DataInit data, bool isAnonymize = false)
@@ -435,7 +435,7 @@ namespace LocalAgent.ClientService
         {
             return new Uri(
                 string.IsNullOrEmpty(data.dataUrl) ? 
-                    (!string.IsNullOrEmpty(configUrl_redirect) ? configUrl_redirect : configUrl) : 
+                    (!string.IsNullOrEmpty(configUrlRedirect) ? configUrlRedirect : configUrl) : 
                     data.dataUrl);
         }
 
