@@ -35,17 +35,17 @@ namespace ConfigUtility.PatchConfigUtility
             {
                 if (!File.Exists(path.Value))
                 {
-                    var t = Path.GetFullPath(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location) + @"\Config\" + path.Key + ".config");
-                    if (File.Exists(t))
+                    var defaultConfig = Path.GetFullPath(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location) + @"\Config\" + path.Key + ".config");
+                    if (File.Exists(defaultConfig))
                     {
                         var directory = Path.GetDirectoryName(path.Value) + @"\";
 
                         if (directory != null)
                             if (!Directory.Exists(directory))
                             {
-                                var r = Directory.CreateDirectory(directory);
+                                Directory.CreateDirectory(directory);
                             }
-                        File.Copy(t, path.Value);
+                        File.Copy(defaultConfig, path.Value);
                     }
                 }
             }
@@ -124,7 +124,7 @@ namespace ConfigUtility.PatchConfigUtility
         /// <summary>
         /// Patch files live in "&lt;entry exe dir&gt;\Patches\&lt;section&gt;.patch".
         /// </summary>
-        internal bool IfExsistPatchFile(string patchName)
+        internal bool IfExistPatchFile(string patchName)
         {
             if (File.Exists(Path.GetFullPath(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location) + @"\Patches\" + patchName + ".patch")))
             {

@@ -65,12 +65,12 @@ namespace ConfigUtility.PatchConfigUtility
 
         internal string GetApplicationName()
         {
-            return (Assembly.GetEntryAssembly()).GetName().Name;
+            return Assembly.GetEntryAssembly().GetName().Name;
         }
        
         internal Version GetAppVersion()
         {
-           return (Assembly.GetEntryAssembly()).GetName().Version;
+           return Assembly.GetEntryAssembly().GetName().Version;
         }
 
         internal Version GetConfigVersion(string configPath)
@@ -82,10 +82,10 @@ namespace ConfigUtility.PatchConfigUtility
             {
                 if (line.ToUpper().Contains("<?VERSION"))
                 {
-                    var anif = new System.Text.RegularExpressions.Regex("[<?][/?>]");
-                    var anif2 = anif.Replace(line, "");
-                    var linie = anif2.Split(new[] { " " }, StringSplitOptions.RemoveEmptyEntries);
-                    return new Version(linie[1].Replace("\r", ""));
+                    var brackets = new System.Text.RegularExpressions.Regex("[<?][/?>]");
+                    var versionMark = brackets.Replace(line, "");
+                    var words = versionMark.Split(new[] { " " }, StringSplitOptions.RemoveEmptyEntries);
+                    return new Version(words[1].Replace("\r", ""));
                 }
             }
             return null;

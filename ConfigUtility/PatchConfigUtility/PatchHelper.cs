@@ -65,8 +65,8 @@ namespace ConfigUtility.PatchConfigUtility
         public void PatchConfigs()
         {
 
-           var config = new ConfigFileManager();
-            config.ValidateFilePath();
+           var fileManager = new ConfigFileManager();
+            fileManager.ValidateFilePath();
 
             var configHelper = new ConfigManagerHelper();
             var pathsToConfigurations = configHelper.GetConfigurationsPath();
@@ -77,7 +77,7 @@ namespace ConfigUtility.PatchConfigUtility
             {
                 if (configHelper.IfNeedUpdateConfig(t.Value))
                 {
-                    if (config.IfExsistPatchFile(t.Key))
+                    if (fileManager.IfExistPatchFile(t.Key))
                     {
                         SetUpdateType(configHelper, t.Value);
                         if (_updateType != UpdateType.NoUpdate)
