@@ -469,51 +469,51 @@ namespace IxnoLin.LocalAgent.Scanner
         void RunUploader()
         {
             _logger.Debug("Start Upload");
-            ScanTask iupload = null;
+            ScanTask uploadTask = null;
             lock (_sync)
             {
                 // Only tasks in the Uploading state start the loop; later iterations take any
                 // queued task.
-                iupload = uploadTasks.FirstOrDefault(t => t.TaskType == ScanTaskType.Uploading);
+                uploadTask = uploadTasks.FirstOrDefault(t => t.TaskType == ScanTaskType.Uploading);
             }
-            while (iupload != null)
+            while (uploadTask != null)
             {
                 // The user id is added to the upload parameters once, so a retried task does not
                 // add it twice.
-                if (!iupload.FileParams.ContainsKey("userId"))
+                if (!uploadTask.FileParams.ContainsKey("userId"))
                 {
-                    iupload.FileParams.Add("userId", iupload.userId.ToString());
+                    uploadTask.FileParams.Add("userId", uploadTask.userId.ToString());
                 }
-                _logger.Debug("Upload file: " + String.Join(";", iupload.FileParams.Select(x => x.Key + "=" + x.Value).ToArray()));
-                if (iupload.authString == null)
+                _logger.Debug("Upload file: " + String.Join(";", uploadTask.FileParams.Select(x => x.Key + "=" + x.Value).ToArray()));
+                if (uploadTask.authString == null)
                 {
-                    _logger.Info("Not Enough Data authString: " + iupload.authString);
+                    _logger.Info("Not Enough Data authString: " + uploadTask.authString);
                 }
                 var done = false;
-                if (iupload.authString != null && iupload.Images != null && iupload.Images.Any())
+                if (uploadTask.authString != null && uploadTask.Images != null && uploadTask.Images.Any())
                 {
                     try
                     {
                         var files = new List<FileParam>();
-                        foreach (var p in iupload.FileParams)
+                        foreach (var p in uploadTask.FileParams)
                         {
                             files.Add(new FileParam { ParamName = p.Key, ParamValue = p.Value });
                         }
                         // Multi-page uploads get a series id from client, user and current ticks
                         // in hex, regenerated on each attempt.
-                        if (iupload.Images.Length > 1)
-                            files.Add(new FileParam { ParamName = "documentSeriesId", ParamValue = iupload.clientId + "_" + iupload.userId + "_" + DateTime.Now.Ticks.ToString("X") });
+                        if (uploadTask.Images.Length > 1)
+                            files.Add(new FileParam { ParamName = "documentSeriesId", ParamValue = uploadTask.clientId + "_" + uploadTask.userId + "_" + DateTime.Now.Ticks.ToString("X") });
                         var fileParams = new NameValueCollection();
                         files.ForEach((t) => { fileParams.Add(t.ParamName, t.ParamValue); });
-                        var initContext = new DataInit { dataUrl = iupload.dataUrl, UserId = iupload.userId, ClientId = iupload.clientId, authString = iupload.authString };
+                        var initContext = new DataInit { dataUrl = uploadTask.dataUrl, UserId = uploadTask.userId, ClientId = uploadTask.clientId, authString = uploadTask.authString };
                         var serviceContext = new ServiceContext(initContext);
                         var result = serviceContext.RunUploaderAsync(new PutScan
                         {
-                            Id = iupload.Id,
-                            fileContent = iupload.Images.Select(t => t).ToArray(),
+                            Id = uploadTask.Id,
+                            fileContent = uploadTask.Images.ToArray(),
                             fileParams = files.ToArray()
                         }).ToArray();
-                        iupload.dataUrl = initContext.dataUrl;
+                        uploadTask.dataUrl = initContext.dataUrl;
                         _logger.Info("Upload result = " + (result == null || result.Length == 0 ? "Empty" : string.Join(",", result)));
                         done = true;
                     }
@@ -541,11 +541,11 @@ namespace IxnoLin.LocalAgent.Scanner
                 {
                     // A failed task is moved to the end of the queue, so other tasks get a turn
                     // before it is retried; the loop ends only when the queue is empty.
-                    uploadTasks.Remove(iupload);
+                    uploadTasks.Remove(uploadTask);
                     if (!done)
-                        uploadTasks.Add(iupload);
+                        uploadTasks.Add(uploadTask);
 
-                    iupload = uploadTasks.FirstOrDefault();
+                    uploadTask = uploadTasks.FirstOrDefault();
                 }
             }
             _logger.Debug("Upload queue is empty");
