@@ -30,36 +30,36 @@ namespace IxnoLin.LocalAgent.Backup
         /// </summary>
         private void AsyncRunBackup(object arg)
         {
-            object[] objArray = (object[])arg;            
-            string authString = (string) objArray[3];
-            string dataUrl = (string) objArray[4];
-            int userId = (int) objArray[1];
-            int clientId = (int) objArray[2];
+            object[] arguments = (object[])arg;            
+            string authString = (string) arguments[3];
+            string dataUrl = (string) arguments[4];
+            int userId = (int) arguments[1];
+            int clientId = (int) arguments[2];
             var anonymize = false;
             // Only patient-content requests send a sixth element, so every other request keeps
             // anonymize false.
-            if (objArray.Length > 5)
+            if (arguments.Length > 5)
             {
-                anonymize = (bool)objArray[5];
+                anonymize = (bool)arguments[5];
             }
 
             // The payload type decides which window setup runs. Anything that is neither patient
             // array falls to the last branch and is cast to int[].
-            if (objArray[0] is PatientInfoInput[])
+            if (arguments[0] is PatientInfoInput[])
             {
-                var patientsInf = (PatientInfoInput[])objArray[0];
+                var patientsInf = (PatientInfoInput[])arguments[0];
                 RunBackup(patientsInf, userId, clientId, 
                             authString, dataUrl);
             }
-            else if (objArray[0] is PatientContentInfo[])
+            else if (arguments[0] is PatientContentInfo[])
             {
-                var contentInfo = (PatientContentInfo[])objArray[0];
+                var contentInfo = (PatientContentInfo[])arguments[0];
                 RunBackup(contentInfo, userId, clientId,
                     authString, dataUrl, anonymize);
             }
             else
             {
-                var encountersId = (int[]) objArray[0];
+                var encountersId = (int[]) arguments[0];
                 RunBackup(encountersId, userId, clientId, 
                             authString, dataUrl);
             }
