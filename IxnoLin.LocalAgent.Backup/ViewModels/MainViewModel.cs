@@ -115,7 +115,7 @@ namespace IxnoLin.LocalAgent.Backup.ViewModels
 
 		#endregion
 
-		public Window OwnerHndl { get; set; }
+		public Window OwnerWindow { get; set; }
 		public int UserId { get; set; }
 		public string authString { get; set; }
 
@@ -411,7 +411,7 @@ namespace IxnoLin.LocalAgent.Backup.ViewModels
 				var messageBoxService = GetService<IMessageBoxService>();
 				if (messageBoxService != null)
 				{
-					messageBoxService.Show(OwnerHndl, string.Format("Error:{0} - Please install IMAPI2", ex.ErrorCode), "IMAPI2 error Changes",
+					messageBoxService.Show(OwnerWindow, string.Format("Error:{0} - Please install IMAPI2", ex.ErrorCode), "IMAPI2 error Changes",
 						MessageBoxButton.OK, MessageBoxImage.Error);
 				}
 				return;
@@ -498,7 +498,7 @@ namespace IxnoLin.LocalAgent.Backup.ViewModels
 				{
 					var messageBoxService = GetService<IMessageBoxService>();
 					if (messageBoxService != null)
-						messageBoxService.Show(OwnerHndl, "Sorry, selected disc drive is not supported.\nPlease select another one.",
+						messageBoxService.Show(OwnerWindow, "Sorry, selected disc drive is not supported.\nPlease select another one.",
 							"Error", MessageBoxButton.OK, MessageBoxImage.Error);
 					return;
 				}
@@ -507,7 +507,7 @@ namespace IxnoLin.LocalAgent.Backup.ViewModels
 				{
 					var messageBoxService = GetService<IMessageBoxService>();
 					if (messageBoxService != null)
-						messageBoxService.Show(OwnerHndl, "Please insert a blank disk in CD/DVD drive.", "Warning",
+						messageBoxService.Show(OwnerWindow, "Please insert a blank disk in CD/DVD drive.", "Warning",
 							MessageBoxButton.OK, MessageBoxImage.Warning);
 					return;
 				}
@@ -521,7 +521,7 @@ namespace IxnoLin.LocalAgent.Backup.ViewModels
 					{
 						var messageBoxService = GetService<IMessageBoxService>();
 						if (messageBoxService != null)
-							messageBoxService.Show(OwnerHndl, "Inserted disk is readonly.\nPlease insert writable disk in CD/DVD drive.",
+							messageBoxService.Show(OwnerWindow, "Inserted disk is readonly.\nPlease insert writable disk in CD/DVD drive.",
 								"Warning", MessageBoxButton.OK, MessageBoxImage.Warning);
 						return;
 					}
@@ -533,7 +533,7 @@ namespace IxnoLin.LocalAgent.Backup.ViewModels
 
 					var messageBoxService = GetService<IMessageBoxService>();
 					if (messageBoxService != null)
-						messageBoxService.Show(OwnerHndl, "Inserted disk is readonly.\nPlease insert writable disk in CD/DVD drive.",
+						messageBoxService.Show(OwnerWindow, "Inserted disk is readonly.\nPlease insert writable disk in CD/DVD drive.",
 							"Warning", MessageBoxButton.OK, MessageBoxImage.Warning);
 					return;
 				}
@@ -561,7 +561,7 @@ namespace IxnoLin.LocalAgent.Backup.ViewModels
 							var messageBoxService = GetService<IMessageBoxService>();
 							if (messageBoxService != null)
 							{
-								var result = messageBoxService.Show(OwnerHndl, "The disc you have inserted is not blank.\nDo you want to erase it?.",
+								var result = messageBoxService.Show(OwnerWindow, "The disc you have inserted is not blank.\nDo you want to erase it?.",
 									"Warning", MessageBoxButton.YesNo, MessageBoxImage.Warning);
 								if (result == MessageBoxResult.Yes)
 								{
@@ -582,7 +582,7 @@ namespace IxnoLin.LocalAgent.Backup.ViewModels
 						{
 							var messageBoxService = GetService<IMessageBoxService>();
 							if (messageBoxService != null)
-								messageBoxService.Show(OwnerHndl, "The disc you have inserted is not blank.\nPlease insert a blank disk in CD/DVD drive.",
+								messageBoxService.Show(OwnerWindow, "The disc you have inserted is not blank.\nPlease insert a blank disk in CD/DVD drive.",
 									"Warning", MessageBoxButton.OK, MessageBoxImage.Warning);
 							return;
 						}
@@ -621,7 +621,7 @@ namespace IxnoLin.LocalAgent.Backup.ViewModels
 					var messageBoxService = GetService<IMessageBoxService>();
 					if (messageBoxService != null)
 					{
-						messageBoxService.Show(OwnerHndl, "Could not create or clear temp directory. Please try again or call technical support.",
+						messageBoxService.Show(OwnerWindow, "Could not create or clear temp directory. Please try again or call technical support.",
 							"Error", MessageBoxButton.OK, MessageBoxImage.Error);
 						return;
 					}
@@ -686,7 +686,7 @@ namespace IxnoLin.LocalAgent.Backup.ViewModels
 				var messageBoxService = GetService<IMessageBoxService>();
 				if (messageBoxService != null)
 				{
-					MessageBoxResult result = messageBoxService.Show(OwnerHndl, "Please insert a blank disk in CD/DVD drive.", "Warning",
+					MessageBoxResult result = messageBoxService.Show(OwnerWindow, "Please insert a blank disk in CD/DVD drive.", "Warning",
 						MessageBoxButton.OKCancel, MessageBoxImage.Warning);
 					if (result == MessageBoxResult.OK)
 					{
@@ -755,13 +755,13 @@ namespace IxnoLin.LocalAgent.Backup.ViewModels
 
 		private void ExecuteBrowseCommand()
 		{
-			var messageBoxService = GetService<IFolderBrowserDialogService>();
-			if (messageBoxService != null)
+			var folderBrowserDialogService = GetService<IFolderBrowserDialogService>();
+			if (folderBrowserDialogService != null)
 			{
-				var dialogResult = messageBoxService.ShowDialog();
+				var dialogResult = folderBrowserDialogService.ShowDialog();
 				if (dialogResult == System.Windows.Forms.DialogResult.OK)
 				{
-					StorageFolder = messageBoxService.SelectedPath();
+					StorageFolder = folderBrowserDialogService.SelectedPath();
 				}
 			}
 		}
@@ -799,7 +799,7 @@ namespace IxnoLin.LocalAgent.Backup.ViewModels
 				{
 					var messageBoxService = GetService<IMessageBoxService>();
 					LogManager.GetCurrentClassLogger().Error(ex);
-					if (messageBoxService != null) messageBoxService.Show(OwnerHndl, ex.Message, ex.Source, MessageBoxButton.OK, MessageBoxImage.Error);
+					if (messageBoxService != null) messageBoxService.Show(OwnerWindow, ex.Message, ex.Source, MessageBoxButton.OK, MessageBoxImage.Error);
 				}
 			}
 		}
@@ -824,7 +824,7 @@ namespace IxnoLin.LocalAgent.Backup.ViewModels
 			if (e.Error != null)
 			{
 				var messageBoxService = GetService<IMessageBoxService>();
-				messageBoxService.Show(OwnerHndl, e.Error.Message, "Warning", MessageBoxButton.OK, MessageBoxImage.Error);
+				messageBoxService.Show(OwnerWindow, e.Error.Message, "Warning", MessageBoxButton.OK, MessageBoxImage.Error);
 				ProgressLine = "Backup failed.";
 				ProgressValue = 0;
 				IsBackup = false;
@@ -839,7 +839,7 @@ namespace IxnoLin.LocalAgent.Backup.ViewModels
 				var messageBoxService = GetService<IMessageBoxService>();
 				if (messageBoxService != null)
 				{
-					var mbResult = messageBoxService.Show(OwnerHndl, "Back Up files is bad!\nDo you want to save it?", "Warning",
+					var mbResult = messageBoxService.Show(OwnerWindow, "Back Up files is bad!\nDo you want to save it?", "Warning",
 						MessageBoxButton.OKCancel, MessageBoxImage.Warning);
 					if (mbResult == MessageBoxResult.Cancel)
 					{
@@ -960,12 +960,11 @@ namespace IxnoLin.LocalAgent.Backup.ViewModels
 				// side.
 				discRecorder.InitializeDiscRecorder(burnData.uniqueRecorderId);
 
-				MsftDiscFormat2Data discFormatData2 = new MsftDiscFormat2DataClass();
-				discFormatData2.Recorder = discRecorder;
-				discFormatData2.ClientName = ClientName;
+				discFormatData = new MsftDiscFormat2DataClass();
+				discFormatData.Recorder = discRecorder;
+				discFormatData.ClientName = ClientName;
 				// _closeMedia is assigned only when closing was requested at burn start.
-				discFormatData2.ForceMediaToBeClosed = _closeMedia;
-				discFormatData = discFormatData2;
+				discFormatData.ForceMediaToBeClosed = _closeMedia;
 
 				try
 				{
@@ -1029,7 +1028,7 @@ namespace IxnoLin.LocalAgent.Backup.ViewModels
 						var messageBoxService = GetService<IMessageBoxService>();
 						if (messageBoxService != null)
 						{
-							var result = messageBoxService.Show(OwnerHndl, "Recorded files is bad",
+							var result = messageBoxService.Show(OwnerWindow, "Recorded files is bad",
 								"Warning",
 								MessageBoxButton.OKCancel, MessageBoxImage.Warning);
 							if (result == MessageBoxResult.Cancel)
@@ -1123,7 +1122,7 @@ namespace IxnoLin.LocalAgent.Backup.ViewModels
 				var messageBoxService = GetService<IMessageBoxService>();
 				if (messageBoxService != null)
 				{
-					var result = messageBoxService.Show(OwnerHndl,
+					var result = messageBoxService.Show(OwnerWindow,
 						"There is not enough space available on the disk. Please choose another location.",
 						"Warning",
 						MessageBoxButton.OKCancel, MessageBoxImage.Warning);
@@ -1144,9 +1143,9 @@ namespace IxnoLin.LocalAgent.Backup.ViewModels
 							foreach (var childFolder in tempFolder.GetDirectories())
 							{
 								fs.AddRange(childFolder.GetFiles().ToList());
-								foreach (var child1 in childFolder.GetDirectories())
+								foreach (var grandchildFolder in childFolder.GetDirectories())
 								{
-									fs.AddRange(child1.GetFiles().ToList());
+									fs.AddRange(grandchildFolder.GetFiles().ToList());
 								}
 							}
 
@@ -1175,15 +1174,15 @@ namespace IxnoLin.LocalAgent.Backup.ViewModels
 				if (ShouldEject && _saveOnRecorder) ExecuteEjectCommand();
 				// ReSharper restore PossibleInvalidOperationException
 				var messageBoxService = GetService<IMessageBoxService>();
-				if (messageBoxService != null) messageBoxService.Show(OwnerHndl, "The data have been backed up successfully.", "Backup process", MessageBoxButton.OK, MessageBoxImage.Information);
+				if (messageBoxService != null) messageBoxService.Show(OwnerWindow, "The data have been backed up successfully.", "Backup process", MessageBoxButton.OK, MessageBoxImage.Information);
 
 				// The temp-folder cleanup below still runs after the window is closed.
-				OwnerHndl.Close();
+				OwnerWindow.Close();
 			}
 			else
 			{
 				var messageBoxService = GetService<IMessageBoxService>();
-				if (messageBoxService != null) messageBoxService.Show(OwnerHndl, "An error occurred during the backup process.\nPlease contact the administrator.", "Backup process", MessageBoxButton.OK, MessageBoxImage.Error);
+				if (messageBoxService != null) messageBoxService.Show(OwnerWindow, "An error occurred during the backup process.\nPlease contact the administrator.", "Backup process", MessageBoxButton.OK, MessageBoxImage.Error);
 			}
 
 			// The temporary download folder is removed on every path through this handler except
@@ -1238,12 +1237,12 @@ namespace IxnoLin.LocalAgent.Backup.ViewModels
 						// example, startLba 0, lastWrittenLba 1500 and sectorCount 6000 give 25%.
 						// The arithmetic stays in long so large sector counts do not overflow
 						// before the division.
-						long num1 = burnData.lastWrittenLba - burnData.startLba;
-						if (num1 > 0L && burnData.sectorCount > 0L)
+						long writtenSectors = burnData.lastWrittenLba - burnData.startLba;
+						if (writtenSectors > 0L && burnData.sectorCount > 0L)
 						{
-							int i = (int)(100L * num1 / burnData.sectorCount);
-							ProgressLine = "Progress: " + i + "%";
-							ProgressValue = i;
+							int percent = (int)(100L * writtenSectors / burnData.sectorCount);
+							ProgressLine = "Progress: " + percent + "%";
+							ProgressValue = percent;
 						}
 						else
 						{
@@ -1341,12 +1340,12 @@ namespace IxnoLin.LocalAgent.Backup.ViewModels
 		/// <param name="totalSectors"></param>
 		private void FileSystemImageUpdate([In, MarshalAs(UnmanagedType.IDispatch)] object sender, [In, MarshalAs(UnmanagedType.BStr)] string currentFile, [In] int copiedSectors, [In] int totalSectors)
 		{
-			int num = 0;
+			int percent = 0;
 
 			if (copiedSectors > 0 && totalSectors > 0)
 			{
 				// Both counts must be positive; 300 of 1200 sectors gives 25.
-				num = (copiedSectors * 100) / totalSectors;
+				percent = (copiedSectors * 100) / totalSectors;
 			}
 
 			// Progress is reported only for callbacks that name a file.
@@ -1355,7 +1354,7 @@ namespace IxnoLin.LocalAgent.Backup.ViewModels
 				FileInfo fileInfo = new FileInfo(currentFile);
 				_burnData.statusMessage = "Adding \"" + fileInfo.Name + "\" to image...";
 				_burnData.task = BURN_MEDIA_TASK.BURN_MEDIA_TASK_FILE_SYSTEM;
-				_backgroundBurnWorker.ReportProgress(num, _burnData);
+				_backgroundBurnWorker.ReportProgress(percent, _burnData);
 			}
 		}
 
@@ -1380,12 +1379,11 @@ namespace IxnoLin.LocalAgent.Backup.ViewModels
 				var recorderId = (string)e.Argument;
 				discRecorder.InitializeDiscRecorder(recorderId);
 
-				MsftDiscFormat2Erase discFormatData = new MsftDiscFormat2EraseClass();
-				discFormatData.Recorder = discRecorder;
-				discFormatData.ClientName = ClientName;
+				discFormatErase = new MsftDiscFormat2EraseClass();
+				discFormatErase.Recorder = discRecorder;
+				discFormatErase.ClientName = ClientName;
 				// Quick erase rather than a full erase.
-				discFormatData.FullErase = false;
-				discFormatErase = discFormatData;
+				discFormatErase.FullErase = false;
 
 				discFormatErase.Update += DiscFormatEraseUpdate;
 
@@ -1422,15 +1420,15 @@ namespace IxnoLin.LocalAgent.Backup.ViewModels
 		private void DiscFormatEraseUpdate([In, MarshalAs(UnmanagedType.IDispatch)] object sender,
 			int elapsedSeconds, int estimatedTotalSeconds)
 		{
-			int i = 0;
+			int percent = 0;
 
 			// Guards against a zero estimate; 30 of 120 seconds reports 25.
 			if (estimatedTotalSeconds > 0)
-				i = elapsedSeconds * 100 / estimatedTotalSeconds;
+				percent = elapsedSeconds * 100 / estimatedTotalSeconds;
 
 			// Called from the erase callback; the format worker was created with progress
 			// reporting turned on.
-			_backgroundFormatWorker.ReportProgress(i);
+			_backgroundFormatWorker.ReportProgress(percent);
 		}
 
 		private void BackgroundFormatWorkerProgressChanged(object sender, ProgressChangedEventArgs e)

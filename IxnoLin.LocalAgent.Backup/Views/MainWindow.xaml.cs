@@ -19,7 +19,7 @@ namespace IxnoLin.LocalAgent.Backup.Views
 
         private void Init(int userId, int clientId, string authString, string dataUrl)
         {
-            Model.OwnerHndl = this;
+            Model.OwnerWindow = this;
             Model.UserId = userId;
             Model.ClientId = clientId;
             Model.authString = authString;
