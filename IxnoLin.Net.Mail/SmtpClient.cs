@@ -10,7 +10,7 @@ namespace IxnoLin.Net.Mail {
         /// Looked up once per process. It is null when the base class has no such field; then the
         /// property reads null and ignores writes.
         /// </summary>
-        private static readonly FieldInfo localHostName = GetLocalHostNameField();
+        private static readonly FieldInfo localHostNameField = GetLocalHostNameField();
         private string _localHost;
 
         public SmtpClient(string localHost, string host, int port)
@@ -35,10 +35,10 @@ namespace IxnoLin.Net.Mail {
 
         public string LocalHostName {
             get {
-                if (null == localHostName)
+                if (null == localHostNameField)
                     return null;
 
-                return (string)localHostName.GetValue(this);
+                return (string)localHostNameField.GetValue(this);
             }
             set {
                 if (string.IsNullOrEmpty(value)) {
@@ -46,8 +46,8 @@ namespace IxnoLin.Net.Mail {
                 }
 
                 //Set value into the private field named clientDomain
-                if (null != localHostName) {
-                    localHostName.SetValue(this, value);
+                if (null != localHostNameField) {
+                    localHostNameField.SetValue(this, value);
                 }
             }
         }
