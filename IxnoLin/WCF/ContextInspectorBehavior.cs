@@ -29,7 +29,7 @@ namespace IxnoLin.WCF
         /// </summary>
         /// <param name="request">The request.</param>
         /// <param name="channel">The channel.</param>
-        /// <param name="instanceContext">Instance dash context.</param>
+        /// <param name="instanceContext">The instance context.</param>
         /// <returns></returns>
         public object AfterReceiveRequest(ref Message request, IClientChannel channel, InstanceContext instanceContext)
         {
